@@ -1,0 +1,2 @@
+// Unity engine stand-in: the namespace DartsScript imports.
+namespace UnityEngine.SceneManagement { }
